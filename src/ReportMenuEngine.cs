@@ -639,6 +639,9 @@ namespace Nordetro.ReportViewer
 				case 12300:
 					languageMenu.DropDownItems.Add(Nordetro.ReportViewer.Properties.Resources.IDS_LANGUAGE_FRENCH_COTE, null, OnSetReportLanguage);
 					break;
+				case 1036:
+					languageMenu.DropDownItems.Add(Nordetro.ReportViewer.Properties.Resources.IDS_LANGUAGE_FRENCH_FRANCE, null, OnSetReportLanguage);
+					break;
 				case 15372:
 					languageMenu.DropDownItems.Add(Nordetro.ReportViewer.Properties.Resources.IDS_LANGUAGE_FRENCH_HAITI, null, OnSetReportLanguage);
 					break;
