@@ -73,8 +73,8 @@ namespace Nordetro.ReportViewer
 		/// <summary>
 		/// Adds the report entries: quote reports (ReportTypeID 1), then a separator, then object
 		/// reports (ReportTypeID 3), each in Sequence order for the locale read from the object
-		/// database's Locale table. Any exception here is caught and ignored, so the menu may end
-		/// up partly filled or with only the language submenu.
+		/// database's Locale table. Any exception here is caught and shown in a message box, and the
+		/// menu may end up partly filled or with only the language submenu.
 		/// </summary>
 		static private void FillInReportMenu()
 		{
@@ -144,7 +144,10 @@ namespace Nordetro.ReportViewer
 					}
 				}
 			}
-			catch (Exception) { }
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		/// <summary>
@@ -267,15 +270,17 @@ namespace Nordetro.ReportViewer
 								{
 									// Only quote reports ask for a quote; cancelling the dialog
 									// opens nothing.
-									ChooseQuote chooseQuote = new ChooseQuote();
-									if (chooseQuote.ShowDialog() == DialogResult.OK)
+									using (ChooseQuote chooseQuote = new ChooseQuote())
 									{
-										int quoteId = chooseQuote.QuoteID;
-										// The stored template path is taken as relative to
-										// Settings.DatabasePath. If the stored value is an
-										// absolute path, Path.Combine returns that path unchanged.
-										string fullPath = Path.Combine(Settings.DatabasePath, path);
-										ExecuteReport(fullPath, name, quoteId);
+										if (chooseQuote.ShowDialog() == DialogResult.OK)
+										{
+											int quoteId = chooseQuote.QuoteID;
+											// The stored template path is taken as relative to
+											// Settings.DatabasePath. If the stored value is an
+											// absolute path, Path.Combine returns that path unchanged.
+											string fullPath = Path.Combine(Settings.DatabasePath, path);
+											ExecuteReport(fullPath, name, quoteId);
+										}
 									}
 								}
 							}
@@ -320,8 +325,12 @@ namespace Nordetro.ReportViewer
 			ReportDocument report = new ReportDocument();
 			report.Load(reportPath);
 			SetDatabaseConnections(report);
+			// The report shown before is closed once the viewer holds the new one.
+			ReportDocument previousReport = reportViewer.ReportSource as ReportDocument;
 			reportViewer.ReportSource = report;
 			reportViewer.Refresh();
+			if (previousReport != null)
+				previousReport.Close();
 		}
 
 		/// <summary>
@@ -337,8 +346,12 @@ namespace Nordetro.ReportViewer
 			// QuoteId field.
 			report.RecordSelectionFormula = string.Format("{{QuoteHeader.QuoteId}}={0}", quoteId);
 			SetDatabaseConnections(report);
+			// The report shown before is closed once the viewer holds the new one.
+			ReportDocument previousReport = reportViewer.ReportSource as ReportDocument;
 			reportViewer.ReportSource = report;
 			reportViewer.Refresh();
+			if (previousReport != null)
+				previousReport.Close();
 		}
 
 		/// <summary>

@@ -183,15 +183,13 @@ namespace Nordetro.ReportViewer
 					RegistryKey key = Registry.LocalMachine.OpenSubKey(Properties.Settings.Default.REGISTRY_PDFWRITER);
 					if (key != null)
 					{
-						// Under the current key the value is read with no default, so a missing
-						// GS_DLL value throws and the catch returns an empty string rather than
-						// trying the old key.
-						dllFile = key.GetValue("GS_DLL").ToString();
+						dllFile = key.GetValue("GS_DLL", string.Empty).ToString();
 						key.Close();
 					}
-					else
+
+					if (dllFile.Length == 0)
 					{
-						// The old key is consulted only when the current key is absent.
+						// The old key is consulted when the current key or its GS_DLL value is absent.
 						key = Registry.LocalMachine.OpenSubKey(Properties.Settings.Default.REGISTRY_OLDPDFWRITER);
 						if (key != null)
 						{
@@ -560,6 +558,7 @@ namespace Nordetro.ReportViewer
 					// The Locale value is a hexadecimal string: "409" parses to 1033, the same as
 					// the fallback.
 					string str = key.GetValue("Locale", "409").ToString();
+					key.Close();
 					nLocale = Convert.ToInt32(str, 16);
 				}
 				else

@@ -183,9 +183,9 @@ namespace Nordetro.ReportViewer.Tests
 			Store(Registry.LocalMachine, OldPdfWriter, "GS_DLL", "/old/gsdll32.dll");
 			Assert.Equal("/old/gsdll32.dll", Settings.PDFWriterDLL);
 
-			// A current key without GS_DLL gives an empty name, not the old one.
+			// A current key without GS_DLL still falls back to the old one.
 			Registry.LocalMachine.CreateSubKey(PdfWriter).Close();
-			Assert.Equal(string.Empty, Settings.PDFWriterDLL);
+			Assert.Equal("/old/gsdll32.dll", Settings.PDFWriterDLL);
 
 			Store(Registry.LocalMachine, PdfWriter, "GS_DLL", "/new/gsdll64.dll");
 			Assert.Equal("/new/gsdll64.dll", Settings.PDFWriterDLL);

@@ -9,6 +9,7 @@ namespace CrystalDecisions.Windows.Forms
 	public class CrystalReportViewer : UserControl
 	{
 		TextBox reportText = new TextBox();
+		object reportSource;
 
 		public CrystalReportViewer()
 		{
@@ -25,8 +26,13 @@ namespace CrystalDecisions.Windows.Forms
 		/// </summary>
 		public object ReportSource
 		{
+			get
+			{
+				return reportSource;
+			}
 			set
 			{
+				reportSource = value;
 				ReportDocument report = (ReportDocument)value;
 				StringBuilder text = new StringBuilder();
 				text.AppendLine("Report: " + report.FileName);

@@ -49,6 +49,15 @@ namespace CrystalDecisions.CrystalReports.Engine
 		}
 
 		/// <summary>
+		/// Releases the loaded template: its tables and subreports.
+		/// </summary>
+		public void Close()
+		{
+			Database.Tables.Clear();
+			Subreports.Clear();
+		}
+
+		/// <summary>
 		/// The stand-in holds no report data, so there is nothing to read again.
 		/// </summary>
 		public void Refresh()
