@@ -33,7 +33,7 @@ namespace Nordetro.ReportViewer
 
 			// The first entry under the reports menu must already be a ToolStripMenuItem; it
 			// becomes the language submenu. Report entries are added after it by FillInReportMenu.
-			languageMenu = (ToolStripMenuItem)(reportsMenu.DropDownItems[0]);
+			languageMenu = (ToolStripMenuItem)reportsMenu.DropDownItems[0];
 			// The check marks are set again from ReportLocale each time the submenu opens, so they
 			// follow the stored value, not only the last click.
 			languageMenu.DropDownOpening += OnSelectLanguageOpening;
@@ -180,12 +180,10 @@ namespace Nordetro.ReportViewer
 				// is unchecked.
 				if (m_localeIds[count] == localeId)
 				{
-					ToolStripMenuItem menu = (ToolStripMenuItem)(languageMenu.DropDownItems[count]);
-					menu.Checked = true;
+					((ToolStripMenuItem)languageMenu.DropDownItems[count]).Checked = true;
 					continue;
 				}
-				ToolStripMenuItem menu1 = (ToolStripMenuItem)(languageMenu.DropDownItems[count]);
-				menu1.Checked = false;
+				((ToolStripMenuItem)languageMenu.DropDownItems[count]).Checked = false;
 			}
 		}
 
@@ -226,7 +224,7 @@ namespace Nordetro.ReportViewer
 		static void OnReport(Object sender, EventArgs e)
 		{
 			// The Tag was set as an int in FillInReportMenu; Convert.ToInt32 reads it back.
-			int idTag = Convert.ToInt32((((ToolStripMenuItem)sender).Tag));
+			int idTag = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
 
 			int localeId = 0;
 			int dbId = idTag;
