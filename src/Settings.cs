@@ -89,7 +89,7 @@ namespace Nordetro.ReportViewer
 		/// <summary>
 		/// Gets the last used column widths.
 		/// </summary>
-		public static bool GetCollumnWidths(string setting, List<int> widthArray, int cbSize)
+		public static bool GetColumnWidths(string setting, List<int> widthArray, int cbSize)
 		{
 			// Fills the caller's list by appending, so the list should be empty on entry or the
 			// old widths stay in front.
@@ -137,7 +137,7 @@ namespace Nordetro.ReportViewer
 		/// </summary>
 		public static bool SetColumnWidths(string setting, List<int> widthArray, int cbSize)
 		{
-			// Widths are written comma-separated with no spaces, a form GetCollumnWidths splits
+			// Widths are written comma-separated with no spaces, a form GetColumnWidths splits
 			// back apart.
 			StringBuilder strBuilder = new StringBuilder();
 			try

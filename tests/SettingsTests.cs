@@ -63,7 +63,7 @@ namespace Nordetro.ReportViewer.Tests
 			Registry.CurrentUser.CreateSubKey(Preferences).Close();
 			Assert.True(Settings.SetColumnWidths("Quotes", new List<int> { 120, 80, 95 }, 3));
 			List<int> widths = new List<int>();
-			Assert.True(Settings.GetCollumnWidths("Quotes", widths, 3));
+			Assert.True(Settings.GetColumnWidths("Quotes", widths, 3));
 			Assert.Equal(new[] { 120, 80, 95 }, widths);
 		}
 
@@ -72,12 +72,12 @@ namespace Nordetro.ReportViewer.Tests
 		{
 			List<int> widths = new List<int>();
 			Assert.False(Settings.SetColumnWidths("Quotes", new List<int> { 1 }, 1));
-			Assert.False(Settings.GetCollumnWidths("Quotes", widths, 1));
+			Assert.False(Settings.GetColumnWidths("Quotes", widths, 1));
 
 			Store(Registry.CurrentUser, Preferences, "Quotes", "120, 80,95");
-			Assert.True(Settings.GetCollumnWidths("Quotes", widths, 3));
+			Assert.True(Settings.GetColumnWidths("Quotes", widths, 3));
 			Assert.Equal(new[] { 120, 80, 95 }, widths);
-			Assert.False(Settings.GetCollumnWidths("Plants", new List<int>(), 3));
+			Assert.False(Settings.GetColumnWidths("Plants", new List<int>(), 3));
 		}
 
 		[Fact]
