@@ -51,10 +51,10 @@ namespace Nordetro.ReportViewer
 						{
 							int localeId = localesReader.GetInt32(0);
 							// Every distinct LocaleID in InfoTranslation gets one item. Ids
-							// without a case in AddReportMenu still get an item with the
+							// without a case in AddLanguageMenuItem still get an item with the
 							// unknown-language text, which keeps the item and list positions lined
 							// up.
-							AddReportMenu(localeId);
+							AddLanguageMenuItem(localeId);
 							// Appended right after the menu item is added, so the position in this
 							// list matches the position of that item in languageMenu.
 							// OnSelectLanguageOpening and OnSetReportLanguage both depend on that
@@ -445,7 +445,7 @@ namespace Nordetro.ReportViewer
 		/// the resources. Ids with no case get the unknown-language text, so every call adds
 		/// exactly one item and the submenu stays in step with m_localeIds.
 		/// </summary>
-		static void AddReportMenu(int localeId)
+		static void AddLanguageMenuItem(int localeId)
 		{
 			switch (localeId)
 			{
